@@ -11,6 +11,7 @@ namespace De.Lantavo.Scanner
     /// as plain nested values.
     /// </summary>
     [DataContract]
+    [KnownType(typeof(LantavoScannerSetting))]
     public class LantavoScanRequest
     {
         /// <summary>
@@ -218,7 +219,7 @@ namespace De.Lantavo.Scanner
         public void Trace( string rowStartWith, string nestedRowStartWith )
         {
             // GetType gives the runtime type, so a derived request shows its own name. For
-            // LantavoScanRequest the header is 4 + 39 + 4 = 47 characters.
+            // LantavoScanRequest the header is 4 + 37 + 4 = 45 characters.
             string header = string.Format( CultureInfo.InvariantCulture, "*** {0} ***", this.GetType().ToString() );
 
             LantavoTracer.TraceInfo( rowStartWith + header );
@@ -247,7 +248,7 @@ namespace De.Lantavo.Scanner
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.DocumentFormatType ), this.DocumentFormatType );
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.ScanSpeed ), this.ScanSpeed );
 
-            // The footer has as many asterisks as the header has characters (47 for the example
+            // The footer has as many asterisks as the header has characters (45 for the example
             // above), not counting rowStartWith.
             LantavoTracer.TraceInfo( rowStartWith + new string( '*', header.Length ) );
         }

@@ -1,0 +1,7 @@
+namespace De.Lantavo.Common.Model
+{
+	public enum LantavoMirroring
+	{
+		None
+	}
+}
