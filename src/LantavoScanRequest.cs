@@ -227,8 +227,10 @@ namespace De.Lantavo.Scanner
             string rowFormat = rowStartWith + "{0} = {1}";
 
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.ScanSize ), this.ScanSize );
+            LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.EnsureScanLength ), this.EnsureScanLength );
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.AutomaticHeight ), this.AutomaticHeight );
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.AutomaticWidth ), this.AutomaticWidth );
+            LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.ColorMode ), this.ColorMode );
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.OutputResolution ), this.OutputResolution );
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.ScalingFactor ), this.ScalingFactor );
             LantavoTracer.TraceInfo( rowFormat, LantavoNewToolsPortable.GetMemberName( ( ) => this.DoDeskew ), this.DoDeskew );

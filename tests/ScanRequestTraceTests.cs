@@ -60,15 +60,15 @@ namespace De.Lantavo.Scanner.Tests
 			Assert.All(rows, row => Assert.StartsWith("> ", row));
 			Assert.Equal("> *** De.Lantavo.Scanner.LantavoScanRequest ***", rows[0]);
 			Assert.Equal("> ScanSize = 210 x 297", rows[1]);
-			Assert.Equal("> Margins = 5, 0, 0, 7", rows[10]);
-			Assert.Equal(">   *** De.Lantavo.Scanner.LantavoScannerSetting ***", rows[14]);
-			Assert.Equal(">   DocumentFormatType = Jpeg", rows[15]);
-			Assert.Equal(">   SlowMode = True", rows[16]);
-			Assert.Equal(">   " + new string('*', 48), rows[17]);
-			Assert.Equal("> DocumentFormatType = Tiff", rows[18]);
-			Assert.Equal("> ScanSpeed = Slow", rows[19]);
-			Assert.Equal("> " + new string('*', 45), rows[20]);
-			Assert.Equal(21, rows.Count);
+			Assert.Equal("> Margins = 5, 0, 0, 7", rows[12]);
+			Assert.Equal(">   *** De.Lantavo.Scanner.LantavoScannerSetting ***", rows[16]);
+			Assert.Equal(">   DocumentFormatType = Jpeg", rows[17]);
+			Assert.Equal(">   SlowMode = True", rows[18]);
+			Assert.Equal(">   " + new string('*', 48), rows[19]);
+			Assert.Equal("> DocumentFormatType = Tiff", rows[20]);
+			Assert.Equal("> ScanSpeed = Slow", rows[21]);
+			Assert.Equal("> " + new string('*', 45), rows[22]);
+			Assert.Equal(23, rows.Count);
 		}
 
 		[Fact]
@@ -76,7 +76,7 @@ namespace De.Lantavo.Scanner.Tests
 		{
 			List<string> rows = TraceRows(LantavoColorMode.Color);
 
-			Assert.Equal(17, rows.Count);
+			Assert.Equal(19, rows.Count);
 			Assert.DoesNotContain(rows, row => row.StartsWith(">   "));
 		}
 	}
