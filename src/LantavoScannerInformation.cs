@@ -2,7 +2,6 @@ using De.Lantavo.Common;
 using De.Lantavo.Common.Model;
 using System;
 using System.ComponentModel;
-using System.Net.Http;
 using System.Runtime.Serialization;
 
 namespace De.Lantavo.Scanner
